@@ -1,0 +1,10 @@
+namespace Wms.Contracts.Pipeline.Authorization
+{
+    public enum AuthorizationType
+    {
+        NoPermission,
+        Unauthorized,
+        AnyPermission,
+        AllPermissions
+    }
+}

@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+
+namespace Wms.Contracts.Pipeline.Authorization
+{
+    public interface IAuthorizationRequestSpecification
+    {
+        AuthorizationType Type { get; }
+        IEnumerable<string> PermissionCodes { get; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Wms.Contracts.Rbac
+{
+    public interface IRbacPermission
+    {
+        string Code { get; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Wms.Contracts.Context
+{
+    public interface ITenantContext
+    {
+        int? TenantId { get; }
+    }
+}

@@ -1,0 +1,9 @@
+using Wms.Contracts.Rbac;
+
+namespace Wms.Contracts.Context
+{
+    public interface IUserContext : ITenantContext
+    {
+        IRbacUser User { get; }
+    }
+}

@@ -1,0 +1,17 @@
+using System.Threading;
+using System.Threading.Tasks;
+using MediatR;
+
+namespace Wms.Mediatr.Authorization.Tests
+{
+    public class FakeHandler : IRequestHandler<FakeRequest, string>
+    {
+        public static int Calls;
+
+        public Task<string> Handle(FakeRequest request, CancellationToken cancellationToken)
+        {
+            Calls++;
+            return Task.FromResult("handled");
+        }
+    }
+}
