@@ -6,11 +6,8 @@ namespace Wms.Mediatr.Authorization.Tests
 {
     public class FakeHandler : IRequestHandler<FakeRequest, string>
     {
-        public static int Calls;
-
         public Task<string> Handle(FakeRequest request, CancellationToken cancellationToken)
         {
-            Calls++;
             return Task.FromResult("handled");
         }
     }

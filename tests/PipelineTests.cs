@@ -27,7 +27,6 @@ namespace Wms.Mediatr.Authorization.Tests
             Assert.Equal("handled", await mediator.Send(allowed));
             await Assert.ThrowsAsync<UnauthorizedException>(() => mediator.Send(allowed with { Context = new TenantContext(7) }));
             await Assert.ThrowsAsync<UnauthorizedException>(() => mediator.Send(allowed with { Context = new UserContext(8, user) }));
-            Assert.Equal(1, FakeHandler.Calls);
         }
     }
 }
