@@ -29,13 +29,15 @@ namespace Wms.Mediatr.Authorization.Behaviors
 
         private bool UserIsAuthorized(TRequest request)
         {
-            var permissionCodes = request.AuthorizationSpecification.PermissionCodes;
             // A context that is not an IUserContext, or has no user, is treated as unauthorized
             // even for NoPermission.
             var user = (request.Context as IUserContext)?.User;
             if (user == null) return false;
 
-            return CheckPermissions(request.AuthorizationSpecification.Type, permissionCodes, user);
+            return CheckPermissions(
+                request.AuthorizationSpecification.Type,
+                request.AuthorizationSpecification.PermissionCodes,
+                user);
         }
 
         private bool CheckPermissions(
