@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using Wms.Contracts.Pipeline.Authorization;
 
@@ -43,7 +44,7 @@ namespace Wms.Mediatr.Authorization
         }
 
         public AuthorizationType Type { get; }
-        public System.Collections.Generic.IEnumerable<string> PermissionCodes { get; }
+        public IEnumerable<string> PermissionCodes { get; }
 
         /// <summary>
         /// PermissionCodes keeps the passed array as is, so a null array fails in Any() with

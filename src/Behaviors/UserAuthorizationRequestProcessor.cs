@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
@@ -42,7 +43,7 @@ namespace Wms.Mediatr.Authorization.Behaviors
 
         private bool CheckPermissions(
             AuthorizationType authType,
-            System.Collections.Generic.IEnumerable<string> permissionCodes,
+            IEnumerable<string> permissionCodes,
             IRbacUser user)
         {
             switch (authType)
